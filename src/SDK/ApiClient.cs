@@ -56,9 +56,16 @@ namespace user.Analysis.SDK
                 {
                     try
                     {
-                        BaseRequest baseRequest = _listRequest[0];
+                        BaseRequest baseRequest;
+                        lock (_listRequest)
+                        {
+                            baseRequest = _listRequest[0];
+                        }
                         baseRequest.GetResponse();
-                        _listRequest.RemoveAt(0);
+                        lock (_listRequest)
+                        {
+                            _listRequest.RemoveAt(0);
+                        }
                         Thread.Sleep(100);
                         if (_listRequest.Count > 1000)
                         {
@@ -68,6 +75,13 @@ namespace user.Analysis.SDK
                     catch (Exception ex)
                     {
                         Log.WriteLog(ex);
+                        //发送失败的请求移到队尾稍后重发, 不挡住后面的请求
+                        lock (_listRequest)
+                        {
+                            _listRequest.Add(_listRequest[0]);
+                            _listRequest.RemoveAt(0);
+                        }
+                        Thread.Sleep(1000);
                     }
                 }
                 else
@@ -129,7 +143,10 @@ namespace user.Analysis.SDK
             request.WebName = webName;
             if (uploadUseOtherThread)
             {
-                _listRequest.Add(request);
+                lock (_listRequest)
+                {
+                    _listRequest.Add(request);
+                }
                 return;
             }
             //获取接口返回
@@ -152,7 +169,10 @@ namespace user.Analysis.SDK
             request.UseType = useType;
             if (uploadUseOtherThread)
             {
-                _listRequest.Add(request);
+                lock (_listRequest)
+                {
+                    _listRequest.Add(request);
+                }
                 return;
             }
             //获取接口返回
@@ -176,7 +196,10 @@ namespace user.Analysis.SDK
             request.UseTime = useTime.ToString("yyyy-MM-dd HH:mm:ss");
             if (uploadUseOtherThread)
             {
-                _listRequest.Add(request);
+                lock (_listRequest)
+                {
+                    _listRequest.Add(request);
+                }
                 return;
             }
             //获取接口返回
@@ -202,7 +225,10 @@ namespace user.Analysis.SDK
             request.WebName = webName;
             if (uploadUseOtherThread)
             {
-                _listRequest.Add(request);
+                lock (_listRequest)
+                {
+                    _listRequest.Add(request);
+                }
                 return;
             }
             //获取接口返回
@@ -237,7 +263,10 @@ namespace user.Analysis.SDK
             request.WebName = webName;
             if (uploadUseOtherThread)
             {
-                _listRequest.Add(request);
+                lock (_listRequest)
+                {
+                    _listRequest.Add(request);
+                }
                 return;
             }
             //获取接口返回
@@ -268,7 +297,10 @@ namespace user.Analysis.SDK
             request.WebName= webName;
             if (uploadUseOtherThread)
             {
-                _listRequest.Add(request);
+                lock (_listRequest)
+                {
+                    _listRequest.Add(request);
+                }
                 return;
             }
             //获取接口返回

@@ -149,11 +149,17 @@ namespace user.Analysis.Tests
             Assert.Equal("2026-12-16 08:05:09", record["RefundTime"]);
         }
 
+        /// <summary>
+        /// 前一条发送失败 (地址上无人监听) 时, 后面排队的上传仍然发出
+        /// </summary>
         [Fact]
         public void QueuedUpload_IsSentByBackgroundThread()
         {
             int before = _server.Records("FunUse.ashx").Count;
             FunUseResponse response;
+            ApiClient.Domain = FreeAddress();
+            ApiClient.UploadFunUse(Admin, Password, 7, "F03", "无人接收", 0, "点击", Time, true, out response);
+            ApiClient.Domain = _address;
             ApiClient.UploadFunUse(Admin, Password, 7, "F02", "排队", 0, "点击", Time, true, out response);
 
             Assert.Null(response);

@@ -60,12 +60,8 @@ namespace user.Analysis.Common.Util
                 //创建XmlSerializer对象XmlAttributeOverrides类指定序列化机制
                 parser = new XmlSerializer(typeof(T), attrOverrides);
 
-                // This check stops Add from throwing when an entry for this root is already
-                // present.
-                if (!parsers.ContainsKey(root))
-                {
-                    parsers.Add(root, parser);
-                }
+                // Setting by key does not throw when another thread has already added this root.
+                parsers[root] = parser;
             }
 
             object obj = null;
