@@ -79,8 +79,6 @@ namespace user.Analysis.Common.Util
         /// <returns></returns>
         public TR GetResponse<TR>()
         {
-            TR r = default(TR);
-
             ClientAPI clientAPI = new ClientAPI();
 
             #region 初始化变量
@@ -109,8 +107,7 @@ namespace user.Analysis.Common.Util
             ResponseResult responseResult = clientAPI.Invoke(requestUrl);
             string body = responseResult.Body;
             IParser<TR> parser = new XmlParser<TR>();
-            r = parser.Parse(body);
-            return r;
+            return parser.Parse(body);
             #endregion
 
         }

@@ -64,7 +64,6 @@ namespace user.Analysis.Common.Util
                 parsers[root] = parser;
             }
 
-            object obj = null;
             try
             {                
                 //去掉ASCII非打印字符(保留),否则反序列化报错
@@ -74,10 +73,8 @@ namespace user.Analysis.Common.Util
                 // encoding.
                 using (Stream stream = new MemoryStream(Encoding.UTF8.GetBytes(body)))
                 {
-                    obj = parser.Deserialize(stream);
+                    return (T)parser.Deserialize(stream);
                 }
-
-                return (T)obj;
             }
             catch(Exception)
             {                
